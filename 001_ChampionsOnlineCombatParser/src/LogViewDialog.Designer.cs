@@ -61,7 +61,6 @@ namespace ChampionsOnlineCombatParser
             // CategoryOkButton
             // 
             this.CategoryOkButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.CategoryOkButton.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.CategoryOkButton.Location = new System.Drawing.Point(35, 229);
             this.CategoryOkButton.Name = "CategoryOkButton";
             this.CategoryOkButton.Size = new System.Drawing.Size(75, 23);

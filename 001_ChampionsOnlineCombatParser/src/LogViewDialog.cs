@@ -46,8 +46,10 @@ namespace ChampionsOnlineCombatParser
 
         private void CategoryOkButton_Click(object sender, EventArgs e)
         {
-            // Takes the list the control edited. FormClosed then detaches it by copying.
+            // Takes the list the control edited, then closes; FormClosed then detaches it by
+            // copying. Closing only here keeps it after the take on Mono too.
             _categories = categorySelectionList.Categories;
+            DialogResult = DialogResult.OK;
         }
     }
 }
