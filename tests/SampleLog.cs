@@ -2,6 +2,10 @@ using System.IO;
 using System.Text;
 using ChampionsOnlineCombatParser.ParserObjects;
 using ChampionsOnlineCombatParser.ParsingEngine;
+using Xunit;
+
+// Windows Forms on Mono serves one thread's windows at a time, so the tests run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Tests
 {
