@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Text;
+using System.Threading;
 using ChampionsOnlineCombatParser.ParserObjects;
 using ChampionsOnlineCombatParser.ParsingEngine;
 using Xunit;
@@ -39,6 +42,31 @@ namespace Tests
 			Assert.Equal(-40m, log.Events[4].Magnitude.Magnitude);
 
 			Assert.Equal(new Dictionary<string, string> { { "Pn.Claw", "Claw" }, { "Pn.Heal", "Heal" }, { "Pn.Punch", "Punch" } }, log.EventNames);
+		}
+
+		[Fact]
+		public void ParseReadsDotDecimalsAndTimestampsWhateverTheCulture()
+		{
+			CultureInfo machineCulture = Thread.CurrentThread.CurrentCulture;
+			try
+			{
+				// German reads the dot as a group separator; Thai counts years in its own calendar.
+				foreach (string culture in new[] { "de-DE", "th-TH" })
+				{
+					Thread.CurrentThread.CurrentCulture = new CultureInfo(culture);
+					string line = "26:12:13:10:00:00.0::Hero,P[1]@hero,,,Hero,P[1]@hero,Fall,Pn.Fall,Falling,,12.5,25.5\n";
+
+					GameEvent fall = Parser.Parse(new MemoryStream(Encoding.UTF8.GetBytes(line))).Events.Single();
+
+					Assert.Equal(new DateTime(2026, 12, 13, 10, 0, 0), fall.Timestamp);
+					Assert.Equal(12.5m, fall.Magnitude.Magnitude);
+					Assert.Equal(25.5m, fall.Magnitude.BaseMagnitude);
+				}
+			}
+			finally
+			{
+				Thread.CurrentThread.CurrentCulture = machineCulture;
+			}
 		}
 
 		[Fact]

@@ -58,7 +58,7 @@ namespace ChampionsOnlineCombatParser.ParsingEngine
 						parts = line.Split(new string[] { "::", "," }, StringSplitOptions.None);
 						
 						
-						thisEvent.Timestamp = DateTime.ParseExact(parts[0], TIMESTAMP_FORMAT_STRING, System.Globalization.DateTimeFormatInfo.CurrentInfo);
+						thisEvent.Timestamp = DateTime.ParseExact(parts[0], TIMESTAMP_FORMAT_STRING, System.Globalization.DateTimeFormatInfo.InvariantInfo);
 						// Each entity field pair is passed with the later field first, so
 						// TrackEntity receives the second of each pair as its first argument.
 						thisEvent.Owner = thisLog.TrackEntity(parts[2], parts[1]);
@@ -72,9 +72,9 @@ namespace ChampionsOnlineCombatParser.ParsingEngine
 						{
 							if (!string.IsNullOrEmpty(thisFlag)) thisEvent.Flags.Add(thisFlag);
 						}
-						// decimal.Parse uses the current culture, as does the timestamp parse.
-						thisEvent.Magnitude.Magnitude = decimal.Parse(parts[11]);
-						thisEvent.Magnitude.BaseMagnitude = decimal.Parse(parts[12]);
+						// Numbers and timestamps are read the same on every machine, whatever its culture.
+						thisEvent.Magnitude.Magnitude = decimal.Parse(parts[11], System.Globalization.NumberFormatInfo.InvariantInfo);
+						thisEvent.Magnitude.BaseMagnitude = decimal.Parse(parts[12], System.Globalization.NumberFormatInfo.InvariantInfo);
 						// A zero base magnitude falls back to the magnitude itself.
 						if (thisEvent.Magnitude.BaseMagnitude == 0) thisEvent.Magnitude.BaseMagnitude = thisEvent.Magnitude.Magnitude;
 						
