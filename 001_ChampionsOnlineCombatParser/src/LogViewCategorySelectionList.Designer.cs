@@ -47,6 +47,7 @@ namespace ChampionsOnlineCombatParser
             this.categoryListBox.Size = new System.Drawing.Size(150, 139);
             this.categoryListBox.TabIndex = 0;
             this.categoryListBox.SelectedIndexChanged += new System.EventHandler(this.categoryListBox_SelectedIndexChanged);
+            this.categoryListBox.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.categoryListBox_ItemCheck);
             // 
             // LogViewCategorySelectionList
             // 

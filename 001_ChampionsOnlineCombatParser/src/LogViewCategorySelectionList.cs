@@ -53,5 +53,14 @@ namespace ChampionsOnlineCombatParser
                 _categories.Add(category);
             }
         }
+
+        private void categoryListBox_ItemCheck(object sender, ItemCheckEventArgs e)
+        {
+            // The space bar changes a check without changing the selection. ItemCheck is raised
+            // before the change, so the held list follows the new value.
+            LogViewCategory<T> category = (LogViewCategory<T>)categoryListBox.Items[e.Index];
+            if (e.NewValue == CheckState.Unchecked) _categories.Remove(category);
+            else if (!_categories.Contains(category)) _categories.Add(category);
+        }
     }
 }
