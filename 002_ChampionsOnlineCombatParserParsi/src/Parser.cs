@@ -13,12 +13,12 @@ namespace ChampionsOnlineCombatParser.ParsingEngine
 		private const string TIMESTAMP_FORMAT_STRING = "yy:MM:dd:HH:mm:ss.f";
 		public static CombatLog Parse(string filename)
 		{
-			return Parse(new FileStream(filename, FileMode.Open));
+			return Parse(new FileStream(filename, FileMode.Open, FileAccess.Read));
 			
 		}
 		public static CombatLog Parse(string filename, BackgroundWorker worker)
 		{
-			return Parse(new FileStream(filename, FileMode.Open), worker);
+			return Parse(new FileStream(filename, FileMode.Open, FileAccess.Read), worker);
 			
 		}
 		public static CombatLog Parse(Stream logStream)
