@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Text.RegularExpressions;
 using System.ComponentModel;
 using ChampionsOnlineCombatParser.ParserObjects;
 namespace ChampionsOnlineCombatParser.ParsingEngine
@@ -30,13 +29,10 @@ namespace ChampionsOnlineCombatParser.ParsingEngine
 			long fileSize = logStream.Length;
 			
 			CombatLog thisLog = new CombatLog();
-			Regex lineRegex = new Regex(LINE_REGEX_STRING);
-			StreamReader sr;
 			
-			DateTime startTime = DateTime.Now;
 				
 				
-			using (sr = new StreamReader(logStream))
+			using (StreamReader sr = new StreamReader(logStream))
 			{
 				while (!sr.EndOfStream)
 				{
@@ -48,14 +44,13 @@ namespace ChampionsOnlineCombatParser.ParsingEngine
 						// Position is the underlying stream's, which the reader fills ahead in
 						// buffered chunks, so the percentage can run ahead of the lines parsed. A
 						// zero-length stream never enters the loop.
-						worker.ReportProgress((int)Math.Ceiling(((double)filePosition / (double)fileSize) * 100));
+						worker.ReportProgress((int)Math.Ceiling(((double)filePosition / fileSize) * 100));
 					}
-					string[] parts;
 						GameEvent thisEvent = new GameEvent();
 						// Splitting on both "::" and "," gives 13 fields for a well-formed line:
 						// index 0 is the timestamp, 1 to 12 the comma fields. A comma inside a
 						// name shifts every later index.
-						parts = line.Split(new string[] { "::", "," }, StringSplitOptions.None);
+						string[] parts = line.Split(new string[] { "::", "," }, StringSplitOptions.None);
 						
 						
 						thisEvent.Timestamp = DateTime.ParseExact(parts[0], TIMESTAMP_FORMAT_STRING, System.Globalization.DateTimeFormatInfo.InvariantInfo);
@@ -85,7 +80,6 @@ namespace ChampionsOnlineCombatParser.ParsingEngine
 			}//End using (StreamReader)
 				
 				
-			DateTime endTime = DateTime.Now;
 			return thisLog;
 			
 		}
