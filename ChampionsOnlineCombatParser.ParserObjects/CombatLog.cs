@@ -35,17 +35,17 @@ namespace ChampionsOnlineCombatParser.ParserObjects
         public IEnumerable<string> GetTypesQuery()
         {
             // One entry per distinct type string, in order of first appearance.
-            return Events.Select(events => events.Type).Distinct();
+            return Events.Select(gameEvent => gameEvent.Type).Distinct();
         }
 
         public IEnumerable<GameEventTypeWithFlags> GetTypesWithFlagsQuery()
         {
             // Distinct relies on GameEventTypeWithFlags equality, so events with the same type and
             // the same flags in any order collapse to one entry.
-            return Events.Select(events => new GameEventTypeWithFlags
+            return Events.Select(gameEvent => new GameEventTypeWithFlags
                                                         {
-                                                            Type = events.Type,
-                                                            Flags = events.Flags
+                                                            Type = gameEvent.Type,
+                                                            Flags = gameEvent.Flags
                                                         }).Distinct();
         }
 

@@ -29,14 +29,14 @@ namespace ChampionsOnlineCombatParser
                 // not match {A,B}. The query is deferred, so Count and each Average scan
                 // log.Events again.
                 IEnumerable<GameEvent> eventsForType =
-                    from events in log.Events
+                    from gameEvent in log.Events
                     where
-                        events.Type == eventType.Type &&
-                        targetEntity.Equals(events.Target) &&
-                        events.Flags.Except(eventType.Flags).Any() == false &&
-                        eventType.Flags.Except(events.Flags).Any() == false &&
-                        events.Timestamp >= startDate && events.Timestamp <= endDate
-                    select events;
+                        gameEvent.Type == eventType.Type &&
+                        targetEntity.Equals(gameEvent.Target) &&
+                        gameEvent.Flags.Except(eventType.Flags).Any() == false &&
+                        eventType.Flags.Except(gameEvent.Flags).Any() == false &&
+                        gameEvent.Timestamp >= startDate && gameEvent.Timestamp <= endDate
+                    select gameEvent;
                 int eventTypeCount = eventsForType.Count();
                 // Skipping empty groups keeps Average off empty input, which throws for
                 // non-nullable values.
@@ -45,10 +45,10 @@ namespace ChampionsOnlineCombatParser
                     DataRow newRow = summaryTable.NewRow();
                     newRow["Type"] = eventType.ToString();
                     newRow["Count"] = eventTypeCount;
-                    newRow["Avg Mag"] = eventsForType.Average(events => events.Magnitude.Magnitude);
-                    newRow["Avg Base Mag"] = eventsForType.Average(events => events.Magnitude.BaseMagnitude);
-                    newRow["Avg Mit"] = eventsForType.Average(events => events.Magnitude.MitigationAmount);
-                    newRow["Avg Mit %"] = eventsForType.Average(events => events.Magnitude.MitigationPercent);
+                    newRow["Avg Mag"] = eventsForType.Average(gameEvent => gameEvent.Magnitude.Magnitude);
+                    newRow["Avg Base Mag"] = eventsForType.Average(gameEvent => gameEvent.Magnitude.BaseMagnitude);
+                    newRow["Avg Mit"] = eventsForType.Average(gameEvent => gameEvent.Magnitude.MitigationAmount);
+                    newRow["Avg Mit %"] = eventsForType.Average(gameEvent => gameEvent.Magnitude.MitigationPercent);
                     summaryTable.Rows.Add(newRow);
                 }
             }

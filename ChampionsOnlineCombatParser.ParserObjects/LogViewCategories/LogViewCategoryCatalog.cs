@@ -43,21 +43,21 @@ namespace ChampionsOnlineCombatParser.ParserObjects.LogViewCategories
             return new Dictionary<string, LogViewCategory<GameEntity>>
             {
                 { "Damage Dealt", new LogViewCategory<GameEntity>{ Name = "Damage Dealt", DataType = typeof(decimal), Query =  (log, ent) => 
-                    log.Events.Where(events => events.Owner == ent && events.Magnitude.Magnitude > 0)
-                        .Select(events => events.Magnitude.Magnitude).Sum() } },
+                    log.Events.Where(gameEvent => gameEvent.Owner == ent && gameEvent.Magnitude.Magnitude > 0)
+                        .Select(gameEvent => gameEvent.Magnitude.Magnitude).Sum() } },
                 { "Damage Taken", new LogViewCategory<GameEntity>{ Name = "Damage Taken", DataType = typeof(decimal), Query =  (log, ent) => 
-                    log.Events.Where(events => events.Target == ent && events.Magnitude.Magnitude > 0)
-                        .Select(events => events.Magnitude.Magnitude).Sum() } },
+                    log.Events.Where(gameEvent => gameEvent.Target == ent && gameEvent.Magnitude.Magnitude > 0)
+                        .Select(gameEvent => gameEvent.Magnitude.Magnitude).Sum() } },
                 { "Healing Done", new LogViewCategory<GameEntity>{ Name = "Healing Done", DataType = typeof(decimal), Query =  (log, ent) => 
-                    log.Events.Where(events => events.Owner == ent && events.Magnitude.Magnitude < 0)
-                        .Select(events => events.Magnitude.Magnitude).Sum() } },
+                    log.Events.Where(gameEvent => gameEvent.Owner == ent && gameEvent.Magnitude.Magnitude < 0)
+                        .Select(gameEvent => gameEvent.Magnitude.Magnitude).Sum() } },
                 { "Healing Received", new LogViewCategory<GameEntity>{ Name = "Healing Received", DataType = typeof(decimal), Query =  (log, ent) => 
-                    log.Events.Where(events => events.Target == ent && events.Magnitude.Magnitude < 0)
-                        .Select(events => events.Magnitude.Magnitude).Sum() } },
+                    log.Events.Where(gameEvent => gameEvent.Target == ent && gameEvent.Magnitude.Magnitude < 0)
+                        .Select(gameEvent => gameEvent.Magnitude.Magnitude).Sum() } },
                 { "Deaths", new LogViewCategory<GameEntity>{ Name = "Deaths", DataType = typeof(decimal), Query =  (log, ent) => 
-                    log.Events.Where(events => events.Target == ent && events.Flags.Contains("Kill")).Count() } },
+                    log.Events.Where(gameEvent => gameEvent.Target == ent && gameEvent.Flags.Contains("Kill")).Count() } },
                 { "Kills", new LogViewCategory<GameEntity>{ Name = "Kills", DataType = typeof(decimal), Query =  (log, ent) => 
-                    log.Events.Where(events => events.Owner == ent && events.Flags.Contains("Kill")).Count() } }
+                    log.Events.Where(gameEvent => gameEvent.Owner == ent && gameEvent.Flags.Contains("Kill")).Count() } }
             };
         }
     }
